@@ -53,10 +53,10 @@ namespace MapDataMake.Tests
             return seen;
         }
 
-        private string LoadBitmap(int width, int height)
+        private string LoadBitmap()
         {
             string bitmapFile = Path.Combine(this.folder, "map.bmp");
-            using (var bitmap = new Bitmap(width, height)) bitmap.Save(bitmapFile, ImageFormat.Bmp);
+            using (var bitmap = new Bitmap(100, 70)) bitmap.Save(bitmapFile, ImageFormat.Bmp);
             ClickAnswering(this.form.Button1, bitmapFile);
             return bitmapFile;
         }
@@ -83,7 +83,7 @@ namespace MapDataMake.Tests
         [Fact]
         public void LoadBitmapShowsThePicture()
         {
-            LoadBitmap(100, 70);
+            LoadBitmap();
 
             Assert.Equal(new Size(100, 70), this.form.PictureBox1.Image.Size);
         }
@@ -91,7 +91,7 @@ namespace MapDataMake.Tests
         [Fact]
         public void GenerateWritesColumnsRowsAndABlockIdPerTile()
         {
-            LoadBitmap(100, 70);
+            LoadBitmap();
             string mapFile = Path.Combine(this.folder, "map.map");
 
             List<string> seen = ClickAnswering(this.form.Button2, mapFile);
@@ -114,7 +114,7 @@ namespace MapDataMake.Tests
         [InlineData("32", "x")]
         public void GenerateWithASplitNotPositiveOnlySaysSo(string length, string width)
         {
-            string bitmapFile = LoadBitmap(100, 70);
+            string bitmapFile = LoadBitmap();
             this.form.TextBox1.Text = length;
             this.form.TextBox2.Text = width;
 
@@ -127,7 +127,7 @@ namespace MapDataMake.Tests
         [Fact]
         public void GenerateCancelledWritesNothing()
         {
-            string bitmapFile = LoadBitmap(100, 70);
+            string bitmapFile = LoadBitmap();
 
             List<string> seen = ClickAnswering(this.form.Button2, null);
 
