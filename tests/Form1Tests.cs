@@ -38,8 +38,9 @@ namespace MapDataMake.Tests
                 {
                     Form dialog = Application.OpenForms[Application.OpenForms.Count - 1];
                     if (dialog is Form1 || !answered.Add(dialog)) return;
-                    seen.Add(dialog.GetType().Name);
-                    if (dialog.GetType().Name == "MessageBoxForm") dialog.AcceptButton.PerformClick();
+                    string kind = dialog.GetType().Name;
+                    seen.Add(kind);
+                    if (kind == "MessageBoxForm") dialog.AcceptButton.PerformClick();
                     else if (fileName == null) dialog.CancelButton.PerformClick();
                     else
                     {
