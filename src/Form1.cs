@@ -335,7 +335,9 @@ namespace MapDataMake
         private void Button1_Click(object sender, global::System.EventArgs e)
         {
             if (this.OpenFileDialog1.ShowDialog() == global::System.Windows.Forms.DialogResult.OK) {
+                global::System.Drawing.Image oldImage = this.PictureBox1.Image;
                 this.PictureBox1.Image = global::System.Drawing.Image.FromFile(this.OpenFileDialog1.FileName);
+                oldImage?.Dispose();
             }
         }
 
@@ -375,21 +377,35 @@ namespace MapDataMake
                 xCount = checked((short)global::System.Math.Round((double)this.PictureBox1.Image.Width / (double)yWidth));
                 yCount = checked((short)global::System.Math.Round((double)this.PictureBox1.Image.Height / (double)yHeight));
 
-                // SAVE FILE
-                global::Microsoft.VisualBasic.FileSystem.FileOpen(1, this.SaveFileDialog1.FileName, global::Microsoft.VisualBasic.OpenMode.Binary, global::Microsoft.VisualBasic.OpenAccess.Write);
-                global::Microsoft.VisualBasic.FileSystem.FilePut(1, xCount);
-                global::Microsoft.VisualBasic.FileSystem.FilePut(1, yCount);
-
-                for (yHeight = 0; yHeight < yCount; yHeight++)
+                // BLOCK ID COUNT CHECK
+                if (xCount * yCount > short.MaxValue)
                 {
-                    for (yWidth = 0; yWidth < xCount; yWidth++)
+                    global::Microsoft.VisualBasic.Interaction.MsgBox("请正确输入分割");
+                    return;
+                }
+
+                // SAVE FILE
+                global::System.IO.File.Create(this.SaveFileDialog1.FileName).Dispose();
+                global::Microsoft.VisualBasic.FileSystem.FileOpen(1, this.SaveFileDialog1.FileName, global::Microsoft.VisualBasic.OpenMode.Binary, global::Microsoft.VisualBasic.OpenAccess.Write);
+                try
+                {
+                    global::Microsoft.VisualBasic.FileSystem.FilePut(1, xCount);
+                    global::Microsoft.VisualBasic.FileSystem.FilePut(1, yCount);
+
+                    for (yHeight = 0; yHeight < yCount; yHeight++)
                     {
-                        global::Microsoft.VisualBasic.FileSystem.FilePut(1, blockID);
-                        global::Microsoft.VisualBasic.FileSystem.FilePut(1, empty);
-                        blockID = checked((short)(blockID + 1));
+                        for (yWidth = 0; yWidth < xCount; yWidth++)
+                        {
+                            global::Microsoft.VisualBasic.FileSystem.FilePut(1, blockID);
+                            global::Microsoft.VisualBasic.FileSystem.FilePut(1, empty);
+                            blockID = checked((short)(blockID + 1));
+                        }
                     }
                 }
-                global::Microsoft.VisualBasic.FileSystem.FileClose(1);
+                finally
+                {
+                    global::Microsoft.VisualBasic.FileSystem.FileClose(1);
+                }
                 global::Microsoft.VisualBasic.Interaction.MsgBox("生成成功!");
 
             }

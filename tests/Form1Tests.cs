@@ -54,10 +54,10 @@ namespace MapDataMake.Tests
             return seen;
         }
 
-        private string LoadBitmap()
+        private string LoadBitmap(int width = 100, int height = 70)
         {
             string bitmapFile = Path.Combine(this.folder, "map.bmp");
-            using (var bitmap = new Bitmap(100, 70)) bitmap.Save(bitmapFile, ImageFormat.Bmp);
+            using (var bitmap = new Bitmap(width, height)) bitmap.Save(bitmapFile, ImageFormat.Bmp);
             ClickAnswering(this.form.Button1, bitmapFile);
             return bitmapFile;
         }
@@ -122,6 +122,19 @@ namespace MapDataMake.Tests
             List<string> seen = ClickAnswering(this.form.Button2, Path.Combine(this.folder, "map.map"));
 
             Assert.Equal(new[] { "MessageBoxForm" }, seen);
+            Assert.Equal(new[] { bitmapFile }, Directory.GetFiles(this.folder));
+        }
+
+        [Fact]
+        public void GenerateWithMoreTilesThanBlockIdsOnlySaysSo()
+        {
+            string bitmapFile = LoadBitmap(200, 200);
+            this.form.TextBox1.Text = "1";
+            this.form.TextBox2.Text = "1";
+
+            List<string> seen = ClickAnswering(this.form.Button2, Path.Combine(this.folder, "map.map"));
+
+            Assert.Equal(new[] { "DialogForm", "MessageBoxForm" }, seen);
             Assert.Equal(new[] { bitmapFile }, Directory.GetFiles(this.folder));
         }
 
