@@ -344,7 +344,7 @@ namespace MapDataMake
         private void Button2_Click(object sender, global::System.EventArgs e)
         {
             short xCount = 0;
-            short yWidth = 0;
+            short xWidth = 0;
             short yCount = 0;
             short yHeight = 0;
 
@@ -360,11 +360,11 @@ namespace MapDataMake
             }
 
             // PICK INT
-            yWidth = checked((short)global::System.Math.Round(global::Microsoft.VisualBasic.Conversion.Val(this.TextBox1.Text)));
+            xWidth = checked((short)global::System.Math.Round(global::Microsoft.VisualBasic.Conversion.Val(this.TextBox1.Text)));
             yHeight = checked((short)global::System.Math.Round(global::Microsoft.VisualBasic.Conversion.Val(this.TextBox2.Text)));
 
             // PICK EXIST CHECK
-            if (yWidth <= 0 | yHeight <= 0)
+            if (xWidth <= 0 | yHeight <= 0)
             {
                 global::Microsoft.VisualBasic.Interaction.MsgBox("请正确输入分割");
                 return;
@@ -374,7 +374,7 @@ namespace MapDataMake
             if (this.SaveFileDialog1.ShowDialog() == global::System.Windows.Forms.DialogResult.OK)
             {
                 // DIV COUNT
-                xCount = checked((short)global::System.Math.Round((double)this.PictureBox1.Image.Width / (double)yWidth));
+                xCount = checked((short)global::System.Math.Round((double)this.PictureBox1.Image.Width / (double)xWidth));
                 yCount = checked((short)global::System.Math.Round((double)this.PictureBox1.Image.Height / (double)yHeight));
 
                 // BLOCK ID COUNT CHECK
@@ -394,7 +394,7 @@ namespace MapDataMake
 
                     for (yHeight = 0; yHeight < yCount; yHeight++)
                     {
-                        for (yWidth = 0; yWidth < xCount; yWidth++)
+                        for (xWidth = 0; xWidth < xCount; xWidth++)
                         {
                             global::Microsoft.VisualBasic.FileSystem.FilePut(1, blockID);
                             global::Microsoft.VisualBasic.FileSystem.FilePut(1, empty);
