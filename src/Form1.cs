@@ -374,8 +374,8 @@ namespace MapDataMake
             if (this.SaveFileDialog1.ShowDialog() == global::System.Windows.Forms.DialogResult.OK)
             {
                 // DIV COUNT
-                xCount = checked((short)global::System.Math.Round((double)this.PictureBox1.Image.Width / (double)xWidth));
-                yCount = checked((short)global::System.Math.Round((double)this.PictureBox1.Image.Height / (double)yHeight));
+                xCount = checked((short)global::System.Math.Round((double)this.PictureBox1.Image.Width / xWidth));
+                yCount = checked((short)global::System.Math.Round((double)this.PictureBox1.Image.Height / yHeight));
 
                 // BLOCK ID COUNT CHECK
                 if (xCount * yCount > short.MaxValue)
