@@ -57,8 +57,6 @@ namespace MapDataMake
             base.Dispose(disposing);
         }
 
-        // INITIALIZE GUI
-
         [global::System.Diagnostics.DebuggerStepThrough()]
         private void InitializeComponent()
         {
@@ -329,8 +327,6 @@ namespace MapDataMake
                 this._SaveFileDialog1 = value;
             }
         }
-
-        // SOURCE CODE
 
         private void Button1_Click(object sender, global::System.EventArgs e)
         {
